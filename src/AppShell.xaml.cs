@@ -1,3 +1,5 @@
+using SukhmaniSahib.Shared;
+
 namespace SukhmaniSahib;
 
 public partial class AppShell : Shell
@@ -6,5 +8,6 @@ public partial class AppShell : Shell
 	{
 		// Builds the single Home route, flyout disabled.
 		InitializeComponent();
+		Routing.RegisterRoute(Constants.PAGE_ABOUT_SUKHMANI_SAHIB, typeof(AboutPage));
 	}
 }

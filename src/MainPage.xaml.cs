@@ -71,7 +71,7 @@ public partial class MainPage : ContentPage
   /// </summary>
   private void LoopIcon_Clicked(object sender, EventArgs e)
   {
-    _viewModel.LoadBaniCommand.Execute(this);
+    _viewModel.ToggleLoopingCommand.Execute(this);
 
     if (audioPlayer is not null)
       audioPlayer.ShouldLoopPlayback = _viewModel.IsLooping;

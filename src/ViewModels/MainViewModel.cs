@@ -126,9 +126,7 @@ namespace SukhmaniSahib.ViewModels
 			SpeakerIcon = IsPlaying ? _volumeOn : _volumeOff ;
 			Artist = _selectedLanguage == Languages.Punjabi ? Constants.SINGH_SAHIB_PUNJABI : Constants.SINGH_SAHIB_HINDI;
 
-			string bani = await Utilities.LoadBaniAsset(_selectedLanguage == Languages.Punjabi ? Constants.SUKHMANI_SAHIB_FILE_PUNJABI : Constants.SUKHMANI_SAHIB_FILE_HINDI);
-
-			BaniText = bani;
+			await SetLanguageAndBaniList();
 
 			if (Application.Current is not null)
 			{
