@@ -178,11 +178,15 @@ public class JobTests
 		activity.OnConfigurationChanged(AppTheme.Light);
 		Assert.All(Enumerable.Range(1, 4), icon => Assert.Equal(Colors.Black, IconColor(icon)));
 
-		// An icon that is on stays orange.
+		// An icon that is on stays orange when the theme changes...
 		Tap(Icon(1));
 		activity.OnConfigurationChanged(AppTheme.Dark);
 		Assert.Equal(Colors.Orange, IconColor(1));
 		Assert.Equal(Colors.White, IconColor(2));
+
+		// ...and turns white when it goes off.
+		Tap(Icon(1));
+		Assert.Equal(Colors.White, IconColor(1));
 	}
 
 	[Fact]

@@ -210,22 +210,16 @@ namespace SukhmaniSahib.ViewModels
 				IncreaseIcon.Color = Colors.Black;
 				DecreaseIcon.Color = Colors.Black;
 
-				if (!IsLooping)
-					LoopIcon.Color = Colors.Black;
-
-				if (!IsPlaying)
-					SpeakerIcon.Color = Colors.Black;
+				_repeatOneOff.Color = Colors.Black;
+				_volumeOff.Color = Colors.Black;
 			}
 			else
 			{
 				IncreaseIcon.Color = Colors.White;
 				DecreaseIcon.Color = Colors.White;
 
-				if (!IsLooping)
-					LoopIcon.Color = Colors.White;
-
-				if (!IsPlaying)
-					SpeakerIcon.Color = Colors.White;
+				_repeatOneOff.Color = Colors.White;
+				_volumeOff.Color = Colors.White;
 			}
 		}
 
