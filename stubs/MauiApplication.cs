@@ -56,10 +56,9 @@ public class MauiAppCompatActivity
 		Window.Handler = new HostHandler(context);
 
 		// As the platform's renderer does: the shell creates its current page, which then appears.
-		var page = Window.Content is Shell shell
-			? ((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent()
-			: Window.Content;
-		((IPageController)page!).SendAppearing();
+		var shell = (Shell)Window.Content!;
+		var page = ((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent();
+		((IPageController)page).SendAppearing();
 	}
 
 	/// <summary>
