@@ -89,10 +89,11 @@ sealed class Phone(Assembly app, string appDataDirectory, string cacheDirectory)
 	string PreferencesFile(string? sharedName) =>
 		Path.Combine(Directory.CreateDirectory(AppDataDirectory).FullName, $"{sharedName ?? PackageName}.preferences.json");
 
-	Dictionary<string, string> Load(string? sharedName) =>
-		File.Exists(PreferencesFile(sharedName))
-			? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(PreferencesFile(sharedName)))!
-			: [];
+	Dictionary<string, string> Load(string? sharedName)
+	{
+		var file = PreferencesFile(sharedName);
+		return File.Exists(file) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(file))! : [];
+	}
 
 	void Save(string? sharedName, Dictionary<string, string> values) =>
 		File.WriteAllText(PreferencesFile(sharedName), JsonSerializer.Serialize(values));
