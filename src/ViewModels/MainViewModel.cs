@@ -150,6 +150,9 @@ namespace SukhmaniSahib.ViewModels
 		[RelayCommand]
 		void DecreaseFontSize()
 		{
+			if (FontSize <= 2)
+				return;
+
 			FontSize -= 2;
 			Preferences.Set(Constants.KEY_TEXT_SIZE, FontSize);
 		}
@@ -231,11 +234,13 @@ namespace SukhmaniSahib.ViewModels
 				case Languages.Punjabi:
 					AvailableLanguage = Constants.LANGUAGE_HINDI;
 					Title = Constants.SUKHMANI_SAHIB_TEXT_PUNJABI;
+					Artist = Constants.SINGH_SAHIB_PUNJABI;
 					BaniText = await Utilities.LoadBaniAsset(Constants.SUKHMANI_SAHIB_FILE_PUNJABI);
 					break;
 				case Languages.Hindi:
 					AvailableLanguage = Constants.LANGUAGE_PUNJABI;
 					Title = Constants.SUKHMANI_SAHIB_TEXT_HINDI;
+					Artist = Constants.SINGH_SAHIB_HINDI;
 					BaniText = await Utilities.LoadBaniAsset(Constants.SUKHMANI_SAHIB_FILE_HINDI);
 					break;
 			}
