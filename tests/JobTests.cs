@@ -194,9 +194,10 @@ public class JobTests
 	{
 		Start();
 
-		await Utilities.CopyImageAssetToCache(Constants.ICON_APP, FileSystem.CacheDirectory);
+		var cacheFilePath = Path.Combine(FileSystem.CacheDirectory, "icon_copy.png");
+		await Utilities.CopyImageAssetToCache(Constants.ICON_APP, cacheFilePath);
 
 		Assert.Equal(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, Constants.ICON_APP)),
-			File.ReadAllBytes(Path.Combine(FileSystem.CacheDirectory, Constants.ICON_APP)));
+			File.ReadAllBytes(cacheFilePath));
 	}
 }

@@ -23,7 +23,7 @@ public static class Utilities
             await FileSystem.OpenAppPackageFileAsync(imageFile);
         // File.Create truncates any existing cached copy, so repeated calls overwrite it instead
         // of appending.
-        using var outfile = File.Create(Path.Combine(FileSystem.CacheDirectory, imageFile));
+        using var outfile = File.Create(cacheFilePath);
         stream.CopyTo(outfile);
     }
 }
