@@ -124,7 +124,6 @@ namespace SukhmaniSahib.ViewModels
 
 			IsPlaying = false;
 			SpeakerIcon = IsPlaying ? _volumeOn : _volumeOff ;
-			Artist = _selectedLanguage == Languages.Punjabi ? Constants.SINGH_SAHIB_PUNJABI : Constants.SINGH_SAHIB_HINDI;
 
 			await SetLanguageAndBaniList();
 
