@@ -11,7 +11,7 @@ namespace SukhmaniSahib.ViewModels
         /// Read once when the view model is built; the version is not language-specific, so the
         /// toggle commands never change it.
         /// </summary>
-        string _version = Microsoft.Maui.ApplicationModel.AppInfo.VersionString;
+        string _version = AppInfo.VersionString;
         string _developerPunjabiLabel = "ਐਪ ਡਿਵੈਲਪਰ:";
         string _developerPunjabi = "ਜਸਪਾਲ ਕੌਰ ਸੰਧੂ";
         string _developerEnglishLabel = "Developer:";

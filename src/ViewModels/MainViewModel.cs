@@ -50,7 +50,7 @@ namespace SukhmaniSahib.ViewModels
 			Size = 16
 		};
 		[ObservableProperty]
-		CommunityToolkit.Maui.Views.ResourceMediaSource _audioAsset;
+		ResourceMediaSource _audioAsset;
 
 		FontImageSource _volumeOn = new FontImageSource()
 		{
