@@ -136,7 +136,7 @@ namespace SukhmaniSahib.ViewModels
 		[RelayCommand]
 		async Task GotoAboutScreen()
 		{
-			await Shell.Current.GoToAsync($"{Constants.PAGE_ABOUT_SUKHMANI_SAHIB}");
+			await Shell.Current.GoToAsync(Constants.PAGE_ABOUT_SUKHMANI_SAHIB);
 		}
 
 		[RelayCommand]
